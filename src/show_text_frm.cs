@@ -108,7 +108,7 @@ namespace texts_db
                 }
                 try
                 {
-                    conn = new MySqlConnection("server = 203.0.113.10; database = sample_text_db; uid = db_user; pwd = <DB_PASSWORD> ; Convert Zero Datetime=True;");
+                    conn = new MySqlConnection(Properties.Settings.Default.conn_string);
                     conn.Open();
                     adapter = new MySqlDataAdapter("select_by_u_code", conn);
                     adapter.SelectCommand.CommandType = CommandType.StoredProcedure;
@@ -178,7 +178,7 @@ namespace texts_db
                 }
                 try
                 {
-                    conn = new MySqlConnection("server = 203.0.113.10; database = sample_text_db ; uid = db_user; pwd = <DB_PASSWORD> ; Convert Zero Datetime=True;");
+                    conn = new MySqlConnection(Properties.Settings.Default.conn_string);
                     conn.Open();
 
                     MySqlDataAdapter adapter = new MySqlDataAdapter("check_edit_code", conn);
@@ -243,7 +243,7 @@ namespace texts_db
             {
                 try
                 {
-                    conn = new MySqlConnection("server = 203.0.113.10; database = sample_text_db ; uid = db_user; pwd = <DB_PASSWORD> ; Convert Zero Datetime=True;");
+                    conn = new MySqlConnection(Properties.Settings.Default.conn_string);
                     conn.Open();
                     cmd = new MySqlCommand("edit_text", conn);
                     cmd.CommandType = CommandType.StoredProcedure;

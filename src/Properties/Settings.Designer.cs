@@ -13,5 +13,14 @@ namespace texts_db.Properties {
                 return defaultInstance;
             }
         }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("server = localhost; database = sample_text_db; uid = db_user; pwd = db_user_pwd; Convert Zero Datetime=True;")]
+        public string conn_string {
+            get {
+                return ((string)(this["conn_string"]));
+            }
+        }
     }
 }
